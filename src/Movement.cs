@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Movement : MonoBehaviour {
+    /// <summary>
+    /// Empty behaviour; attaching it changes nothing in the scene.
+    /// </summary>
+    public Movement() {
+    }
+
+    public void Start() {
+    }
+
+    // Update is called once per frame
+    public void Update() {
+
+    }
+
+    public void Main() {
+    }
+}

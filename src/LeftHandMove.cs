@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -93,8 +94,8 @@ public class LeftHandMove : MonoBehaviour {
         for (int i = 0; i < strArray.length / 3; i++) // Parse format as x y z
         {
             // More than 66 tokens writes past index 21; float.Parse throws on an empty token, as
-            // from a double space, and uses the current culture's decimal mark.
-            array[i] = new Vector3(float.Parse((string)strArray[k]), float.Parse((string)strArray[k + 1]), float.Parse((string)strArray[k + 2]));
+            // from a double space, and reads a point as the decimal mark on any machine.
+            array[i] = new Vector3(float.Parse((string)strArray[k], CultureInfo.InvariantCulture), float.Parse((string)strArray[k + 1], CultureInfo.InvariantCulture), float.Parse((string)strArray[k + 2], CultureInfo.InvariantCulture));
             k = k + 3;
         }
 

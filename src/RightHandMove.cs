@@ -64,14 +64,14 @@ public class RightHandMove : MonoBehaviour {
 
         // Translate adds the offset again every frame, so a stored (0.1, 0, 0) drifts the hand 0.1
         // per frame until replaced.
-        hand.Translate((Vector3) (array[0]), Space.World);
+        hand.Translate((Vector3) array[0], Space.World);
         // Entries 1, 5, 9, 13, 17 and 21 are never applied; the first joint of each finger uses
         // its own slot, not the hand's.
-        index1.Translate((Vector3) (array[6]), Space.World);
-        middle1.Translate((Vector3) (array[10]), Space.World);
-        pinky1.Translate((Vector3) (array[18]), Space.World);
-        ring1.Translate((Vector3) (array[14]), Space.World);
-        thumb1.Translate((Vector3) (array[2]), Space.World);
+        index1.Translate((Vector3) array[6], Space.World);
+        middle1.Translate((Vector3) array[10], Space.World);
+        pinky1.Translate((Vector3) array[18], Space.World);
+        ring1.Translate((Vector3) array[14], Space.World);
+        thumb1.Translate((Vector3) array[2], Space.World);
         // A child joint already follows its parent's move, so its own offset stacks on top of the
         // parent's.
         index2.Translate((Vector3) array[7], Space.World);
